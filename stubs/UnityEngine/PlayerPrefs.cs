@@ -10,8 +10,7 @@ namespace UnityEngine
 
 		public static int GetInt(string key, int defaultValue = 0)
 		{
-			object v;
-			return values.TryGetValue(key, out v) && v is int ? (int) v : defaultValue;
+			return Get(key, defaultValue);
 		}
 
 		public static void SetInt(string key, int value)
@@ -21,8 +20,7 @@ namespace UnityEngine
 
 		public static float GetFloat(string key, float defaultValue = 0f)
 		{
-			object v;
-			return values.TryGetValue(key, out v) && v is float ? (float) v : defaultValue;
+			return Get(key, defaultValue);
 		}
 
 		public static void SetFloat(string key, float value)
@@ -32,13 +30,21 @@ namespace UnityEngine
 
 		public static string GetString(string key, string defaultValue = "")
 		{
-			object v;
-			return values.TryGetValue(key, out v) && v is string ? (string) v : defaultValue;
+			return Get(key, defaultValue);
 		}
 
 		public static void SetString(string key, string value)
 		{
 			values[key] = value;
+		}
+
+		/// <summary>
+		/// The stored value when it was set as a T, else the default, as the engine reads a key.
+		/// </summary>
+		private static T Get<T>(string key, T defaultValue)
+		{
+			object v;
+			return values.TryGetValue(key, out v) && v is T ? (T) v : defaultValue;
 		}
 
 		public static void DeleteAll()
