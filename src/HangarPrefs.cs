@@ -40,8 +40,8 @@ public class HangarPrefs {
 	}
 
 	/// <summary>
-	/// Rows are matched by stat plus level, not by position, so row order only matters for
-	/// GetPrice. Levels 3 and 4 are bought with premium currency; level 5 is the maximum, priced 0.
+	/// Rows are matched by stat plus level, not by position. Levels 3 and 4 are bought with premium
+	/// currency; level 5 is the maximum, priced 0.
 	/// </summary>
 	public static Pref[] items = new Pref[24]{
 		new Pref(1, PlayerInfo.Param.Speed, 0, "money_01", 2500, 700, false),
@@ -80,13 +80,13 @@ public class HangarPrefs {
 	}
 
 	/// <summary>
-	/// Ignores the current level and always returns the first row for the stat, which is the level
-	/// 0 price (2500 for every stat).
+	/// The price of the next purchase at the stat's current level, or 0 if no row matches it.
 	/// </summary>
 	public static int GetPrice(PlayerInfo.Param param)
 	{
+		int level = (int) GetProgress(param);
 		for (int i = 0; i < items.Length; i++) {
-			if(param == items[i].currentPref){
+			if(param == items[i].currentPref && level == items[i].level){
 				return items [i].price;
 			}
 		}

@@ -199,8 +199,7 @@ public class MissionList {
 	}
 
 	/// <summary>
-	/// The loop starts at 5 with six missions, so it only ever checks the last mission. The result
-	/// is 5 either way, or 0 when tutor is true.
+	/// Returns the first Open index, or 5 when no mission is Open, or 0 when tutor is true.
 	/// </summary>
 	public static int LastOpened(bool tutor = false)
 	{
@@ -209,7 +208,7 @@ public class MissionList {
 		if(tutor)
 			r = 0;
 		else
-			for (int i = 5; i < GetCount(); i++) {
+			for (int i = 0; i < GetCount(); i++) {
 				if(GetState(i) == MissionState.Open)
 				{
 					r = i;

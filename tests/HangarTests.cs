@@ -26,6 +26,15 @@ public class HangarTests : FreshInstall
 	}
 
 	[Fact]
+	public void PriceFollowsTheStatLevel()
+	{
+		PlayerInfo.Set(PlayerInfo.Param.Speed, 2);
+		Assert.Equal(7500, HangarPrefs.GetPrice(PlayerInfo.Param.Speed));
+		PlayerInfo.Set(PlayerInfo.Param.Speed, 3);
+		Assert.Equal(450, HangarPrefs.GetPrice(PlayerInfo.Param.Speed));
+	}
+
+	[Fact]
 	public void MaxProgressIsFiveForStatsAndZeroOtherwise()
 	{
 		Assert.Equal(5, HangarPrefs.GetMaxProgress(PlayerInfo.Param.Reload));

@@ -47,4 +47,16 @@ public class MissionTests : FreshInstall
 		Assert.Equal(0, PlayerInfo.Get(Constants.missionScenes[0]));
 		Assert.Equal(0, MissionList.FirstNotDone());
 	}
+
+	[Fact]
+	public void LastOpenedGivesTheFirstOpenMission()
+	{
+		MissionList.SetComplete(0);
+		Assert.Equal(1, MissionList.LastOpened());
+
+		MissionList.SetComplete(1);
+		MissionList.SetComplete(2);
+		Assert.Equal(5, MissionList.LastOpened());
+		Assert.Equal(0, MissionList.LastOpened(true));
+	}
 }
