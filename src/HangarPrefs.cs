@@ -84,7 +84,7 @@ public class HangarPrefs {
 	/// </summary>
 	public static int GetPrice(PlayerInfo.Param param)
 	{
-		int level = (int) GetProgress(param);
+		int level = GetProgress(param);
 		for (int i = 0; i < items.Length; i++) {
 			if(param == items[i].currentPref && level == items[i].level){
 				return items [i].price;
@@ -100,7 +100,7 @@ public class HangarPrefs {
 	/// </summary>
 	public static string GetPriceText(PlayerInfo.Param param)
 	{
-		int level = (int) GetProgress(param);
+		int level = GetProgress(param);
 
 		for (int i = 0; i < items.Length; i++) {
 			if(param == items[i].currentPref && level == items[i].level){
@@ -135,7 +135,7 @@ public class HangarPrefs {
 
 	public static string GetMaxProgressText(PlayerInfo.Param param)
 	{
-		int level = (int) GetProgress(param);
+		int level = GetProgress(param);
 		
 		for (int i = 0; i < items.Length; i++) {
 			if(param == items[i].currentPref && level == items[i].level){
@@ -148,7 +148,7 @@ public class HangarPrefs {
 
 	public static Sprite GetMoneySprite(PlayerInfo.Param param)
 	{
-		int level = (int) GetProgress(param);
+		int level = GetProgress(param);
 		
 		for (int i = 0; i < items.Length; i++) {
 			if(param == items[i].currentPref && level == items[i].level){
@@ -161,7 +161,7 @@ public class HangarPrefs {
 
 	public static string GetBuyText(PlayerInfo.Param param)
 	{
-		int level = (int) GetProgress(param);
+		int level = GetProgress(param);
 		
 		for (int i = 0; i < items.Length; i++) {
 			if(param == items[i].currentPref && level == items[i].level){
@@ -174,7 +174,7 @@ public class HangarPrefs {
 
 	public static bool isPremium(PlayerInfo.Param param)
 	{
-		int level = (int) GetProgress(param);
+		int level = GetProgress(param);
 		
 		for (int i = 0; i < items.Length; i++) {
 			if(param == items[i].currentPref && level == items[i].level){
@@ -190,7 +190,7 @@ public class HangarPrefs {
 	/// </summary>
 	public static float GetValue(PlayerInfo.Param param)
 	{
-		int level = (int) GetProgress(param);
+		int level = GetProgress(param);
 
 		for (int i = 0; i < items.Length; i++) {
 			if(param == items[i].currentPref && level == items[i].level){

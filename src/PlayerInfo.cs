@@ -19,7 +19,7 @@ public class PlayerInfo {
 	}
 
 	public static void SetWeaponAmmo(Constants.Weapons key, int val){
-		PlayerPrefs.SetFloat("ammo_" + key.ToString(), (float) val);
+		PlayerPrefs.SetFloat("ammo_" + key.ToString(), val);
 	}
 
 	/// <summary>
