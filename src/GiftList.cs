@@ -93,12 +93,12 @@ public class GiftList {
 			r = SetGift(1);
 		}else{
 			
-			long lnow = Convert.ToInt64(PlayerPrefs.GetString ("gift_date"));
-			DateTime dnow = DateTime.FromBinary(lnow);
+			long giftDateBinary = Convert.ToInt64(PlayerPrefs.GetString ("gift_date"));
+			DateTime giftDate = DateTime.FromBinary(giftDateBinary);
 			
 			// The fractional part of the day count is truncated: 1.9 days counts as 1 and 0.9 days
 			// as 0, so no gift is due.
-			int diff = (int) DateTime.Now.Subtract(dnow).TotalDays;
+			int diff = (int) DateTime.Now.Subtract(giftDate).TotalDays;
 
 			// Exactly one day since the last gift moves to the next day; 2 or more days resets the
 			// cycle to the first gift.
