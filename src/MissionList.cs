@@ -199,7 +199,7 @@ public class MissionList {
 	}
 
 	/// <summary>
-	/// Returns the first Open index, or 5 when no mission is Open, or 0 when tutor is true.
+	/// Returns the last Open index, or 5 when no mission is Open, or 0 when tutor is true.
 	/// </summary>
 	public static int LastOpened(bool tutor = false)
 	{
@@ -208,7 +208,7 @@ public class MissionList {
 		if(tutor)
 			r = 0;
 		else
-			for (int i = 0; i < GetCount(); i++) {
+			for (int i = 5; i >= 0; i--) {
 				if(GetState(i) == MissionState.Open)
 				{
 					r = i;

@@ -49,13 +49,14 @@ public class MissionTests : FreshInstall
 	}
 
 	[Fact]
-	public void LastOpenedGivesTheFirstOpenMission()
+	public void LastOpenedGivesTheLastOpenMission()
 	{
-		MissionList.SetComplete(0);
+		Assert.Equal(2, MissionList.LastOpened());
+		MissionList.SetComplete(2);
 		Assert.Equal(1, MissionList.LastOpened());
 
+		MissionList.SetComplete(0);
 		MissionList.SetComplete(1);
-		MissionList.SetComplete(2);
 		Assert.Equal(5, MissionList.LastOpened());
 		Assert.Equal(0, MissionList.LastOpened(true));
 	}
